@@ -1,0 +1,21 @@
+using System;
+using Plugin.Extension.LogEventSinks;
+using Serilog;
+using Serilog.Configuration;
+
+namespace Plugin.Extension
+{
+    public static class LoggerSinkConfigurationExtensions
+    {
+        /// <summary>
+        /// Registers the sink with a Serilog configuration; a null format provider renders messages
+        /// with the current culture.
+        /// </summary>
+        public static LoggerConfiguration IikoSink(
+            this LoggerSinkConfiguration loggerConfiguration, 
+            IFormatProvider formatProvider = null)
+        {
+            return loggerConfiguration.Sink(new IikoSink(formatProvider));
+        }
+    }
+}
