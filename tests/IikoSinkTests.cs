@@ -37,6 +37,8 @@ namespace Plugin.Extension.Tests
             {
                 CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
                 Assert.Equal("INFO  1,5\n", HostLog(log => log.Information("{Value}", 1.5), comma));
+                CultureInfo.CurrentCulture = comma;
+                Assert.Equal("INFO  1,5\n", HostLog(log => log.Information("{Value}", 1.5)));
             }
             finally
             {

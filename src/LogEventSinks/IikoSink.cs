@@ -20,7 +20,7 @@ namespace Plugin.Extension.LogEventSinks
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? System.Globalization.CultureInfo.CurrentCulture);
             // The exception is passed only for Error events; on other levels it is dropped and
             // only the rendered message is kept.
             if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
